@@ -1,3 +1,4 @@
+using System;
 using NHibernate;
 using FluentNHibernate.Cfg;
 using FluentNHibernate.Cfg.Db;
@@ -10,22 +11,17 @@ namespace MyFluentNHibernate
 
         static ISessionFactory CreateSessionFactory()
         {
-            // The mappings are exported as XML to the fixed folder below on every build of the
-            // factory, so that folder must exist and be writable.
+            // The mappings are exported as XML to the program's own folder on every build of the
+            // factory.
             return Fluently.Configure()
                 .Database(
-                    MsSqlConfiguration.MsSql2005
-                        .ConnectionString(
-                            s=>s.Server(".")
-                                .Database("MyNHibernate")
-                                .TrustedConnection()
-                        )
+                    SQLiteConfiguration.Standard.UsingFile("MyNHibernate.db")
                         .ShowSql() // 显示查询语句
                 )
                 .Mappings(
                     m=>m.FluentMappings
                         .AddFromAssembly(typeof(FluentSessionFactory).Assembly) // 配置文件的程序集
-                        .ExportTo(@"D:\Documents\我的文档\Visual Studio 2008\Projects\MyNHibernate\MyNHibernate\Mappings") // 将生成的映射导出为xml文件的位置
+                        .ExportTo(AppDomain.CurrentDomain.BaseDirectory) // 将生成的映射导出为xml文件的位置
                 )
                 .BuildSessionFactory();
         }

@@ -17,7 +17,7 @@ namespace NHibernateTest
             using (ISession session = factory.OpenSession())
             {
                 User user = session.Get<User>(1);
-                Order order = new Order { Address = "Alex & Robin 's Home", Coignee =  "Robin",CreateTime =  DateTime.Now, Price = 1500, State = OrderState.OrderCreated, Zip = "200000" };
+                Order order = new Order { Address = "Alex & Robin 's Home", Coignee =  "Robin",CreateTime =  DateTime.Now, Price = 1500, State = OrderState.Created, Zip = "200000" };
                 order.User = user;
                 // No Flush follows, so only what Save itself issues is written before the session
                 // is disposed.
